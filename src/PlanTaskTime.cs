@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using Quartz;
+using Quartz.Impl;
+
+namespace ERP.Message.Controls.MyWorkPlan
+{
+    public class PlanTaskTime : IJob
+    {
+        private MyWorkPlanControl myWorkPlan;
+
+        public virtual void Execute(IJobExecutionContext context)
+        {
+            // Any failure is discarded, so Quartz never sees a job error.
+            try
+            {
+                JobDataMap jobDataMap = context.JobDetail.JobDataMap;
+                // The cast fails if the job data lacks a MyWorkPlanControl under "myWorkPlan"; the
+                // resulting exception is swallowed below.
+                myWorkPlan = (MyWorkPlanControl)jobDataMap.Get("myWorkPlan");
+                myWorkPlan.SchedulerJob();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
