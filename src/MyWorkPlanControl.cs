@@ -145,7 +145,7 @@ namespace ERP.Message.Controls.MyWorkPlan
                     // The scheduler is kept in a field so the Disposed handler can shut it down;
                     // calling frmLoad twice would schedule the same job key again in the same
                     // scheduler.
-                    sched = sf.GetScheduler();
+                    sched = sf.GetScheduler().Result;
                     JobKey jobKey = new JobKey(jobKeyName, "Group1");
                     IJobDetail job = JobBuilder.Create<PlanTaskTime>().WithIdentity(jobKey).Build();
                     // The trigger starts now and sets no repeat schedule in this method, and the

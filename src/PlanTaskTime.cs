@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Quartz;
 using Quartz.Impl;
@@ -9,7 +10,7 @@ namespace ERP.Message.Controls.MyWorkPlan
     {
         private MyWorkPlanControl myWorkPlan;
 
-        public virtual void Execute(IJobExecutionContext context)
+        public virtual Task Execute(IJobExecutionContext context)
         {
             // Any failure is discarded, so Quartz never sees a job error.
             try
@@ -23,6 +24,7 @@ namespace ERP.Message.Controls.MyWorkPlan
             catch (Exception)
             {
             }
+            return Task.CompletedTask;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Romens.Common.Win;
 using Romens.Common.Win.Controls;
-using Romens.Common.Win.DataSourceCreator;
 using C1.Win.C1FlexGrid;
 
 namespace ERP.Message.Controls.MyWorkPlan
