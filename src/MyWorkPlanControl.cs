@@ -148,12 +148,13 @@ namespace ERP.Message.Controls.MyWorkPlan
                     sched = sf.GetScheduler().Result;
                     JobKey jobKey = new JobKey(jobKeyName, "Group1");
                     IJobDetail job = JobBuilder.Create<PlanTaskTime>().WithIdentity(jobKey).Build();
-                    // The trigger starts now and sets no repeat schedule in this method, and the
-                    // interval read above is not passed to the job or trigger here.
-                    ITrigger trigger = TriggerBuilder.Create().StartNow().Build();
-                    // The job receives this control through its data map under "messagePlat"; the
-                    // key must match what PlanTaskTime reads.
-                    job.JobDataMap.Put("messagePlat", this);
+                    // The trigger starts now and repeats every distanceTime seconds for as long as
+                    // the control lives.
+                    ITrigger trigger = TriggerBuilder.Create().WithIdentity(triggerName, "Group1").StartNow()
+                        .WithSimpleSchedule(x => x.WithIntervalInSeconds(distanceTime).RepeatForever()).Build();
+                    // The job receives this control through its data map under "myWorkPlan", the
+                    // key that PlanTaskTime reads.
+                    job.JobDataMap.Put("myWorkPlan", this);
                     sched.ScheduleJob(job, trigger);
                     sched.Start();
                 }
