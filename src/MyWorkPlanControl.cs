@@ -239,7 +239,7 @@ namespace ERP.Message.Controls.MyWorkPlan
                 {
                     message = "是否要删除编号为'" + this.browerGridMain.GetCellText("计划编号") + "'的记录";
                     // A single selected row sends the cell at column 1 of the current row; several
-                    // selected rows send column 0 of each. Both lists go under the key
+                    // selected rows send column 1 of each, the GUID. Both lists go under the key
                     // "WorkPlanList".
                     guids.Add(browerGridMain.GetCellText(1));
                 }
@@ -253,7 +253,7 @@ namespace ERP.Message.Controls.MyWorkPlan
                     {
                         if (row.Selected)
                         {
-                            guids.Add(row[0].ToString());
+                            guids.Add(row[1].ToString());
                         }
                     }
                 }
