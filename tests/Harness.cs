@@ -76,7 +76,7 @@ namespace MyWorkPlan.Tests
             return result;
         }
 
-        public string AddPlan(string code, DateTime day, bool executed = false)
+        public void AddPlan(string code, DateTime day, bool executed = false)
         {
             Hashtable ht = new Hashtable
             {
@@ -85,12 +85,10 @@ namespace MyWorkPlan.Tests
                 { "EXECOBJECT", "张三" }, { "NOTES", code + " notes" }
             };
             Call("SaveWorkPlan", ht);
-            string guid = (string)Plans().First(row => (string)row["计划编号"] == code)["GUID"];
             if (executed)
             {
-                Call("ExecPlan", guid);
+                Call("ExecPlan", Plans().First(row => (string)row["计划编号"] == code)["GUID"]);
             }
-            return guid;
         }
 
         /// <summary>Every plan on the server.</summary>
