@@ -261,6 +261,8 @@ namespace MyWorkPlan.Tests
                 }
                 IScheduler scheduler = new StdSchedulerFactory().GetScheduler().Result;
                 h.Control.Dispose();
+                // Quartz 3 finishes the shutdown that Dispose starts asynchronously.
+                SpinWait.SpinUntil(() => scheduler.IsShutdown, TimeSpan.FromSeconds(10));
                 Assert.True(scheduler.IsShutdown);
             }
         }
