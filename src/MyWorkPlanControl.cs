@@ -403,15 +403,18 @@ namespace ERP.Message.Controls.MyWorkPlan
 
         /// <summary>
         /// Builds the same query as FindWorkPlan from the current radio buttons and dates. It also
-        /// shares the ht table with the button handlers.
+        /// shares the ht table and the grid with the button handlers, so it runs on their thread.
         /// </summary>
         public void SchedulerJob()
         {
+            // Quartz calls this on a worker thread; the work is posted to the control's own thread.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(SchedulerJob));
+                return;
+            }
             try
             {
-                // This runs on a Quartz worker thread, not the UI thread. Clearing the check makes
-                // WinForms allow reading the radio buttons and rebinding the grid from that
-                // thread.
                 System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
                 int status = 0;
                 if (this.rbtnNoExecPlan.Checked)

@@ -246,6 +246,9 @@ namespace MyWorkPlan.Tests
         {
             using (Harness h = new Harness(seconds: 1))
             {
+                // The job rebinds the grid on the control's own thread, never beside the UI thread's calls.
+                bool offThread = false;
+                h.Grid.DataSourceChanged += delegate { offThread |= h.Grid.InvokeRequired; };
                 h.Control.frmLoad();
                 // Two plans saved one after the other take two runs of the job.
                 foreach (string[] listed in new[] { new[] { "B1" }, new[] { "B1", "B2" } })
@@ -259,6 +262,7 @@ namespace MyWorkPlan.Tests
                     }
                     Assert.Equal(listed, h.Codes());
                 }
+                Assert.False(offThread);
                 IScheduler scheduler = new StdSchedulerFactory().GetScheduler().Result;
                 h.Control.Dispose();
                 // Quartz 3 finishes the shutdown that Dispose starts asynchronously.
