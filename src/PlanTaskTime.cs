@@ -12,17 +12,18 @@ namespace ERP.Message.Controls.MyWorkPlan
 
         public virtual Task Execute(IJobExecutionContext context)
         {
-            // Any failure is discarded, so Quartz never sees a job error.
+            // Any failure is handed to Quartz as a job error.
             try
             {
                 JobDataMap jobDataMap = context.JobDetail.JobDataMap;
                 // The cast fails if the job data lacks a MyWorkPlanControl under "myWorkPlan"; the
-                // resulting exception is swallowed below.
+                // resulting exception is passed on below.
                 myWorkPlan = (MyWorkPlanControl)jobDataMap.Get("myWorkPlan");
                 myWorkPlan.SchedulerJob();
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                throw new JobExecutionException(err);
             }
             return Task.CompletedTask;
         }
