@@ -184,10 +184,9 @@ namespace ERP.Message.Controls.MyWorkPlan
                     ht.Add("ExecObject".ToUpper(), frm.ExecObject);
                     ht.Add("Notes".ToUpper(), frm.Notes);
                     DoAccesser("SaveWorkPlan", ht);
-                    // The dialog is disposed only after an OK result.
-                    frm.Dispose();
                     RefreshWorkPlan();
                 }
+                frm.Dispose();
             }
             catch (Exception err)
             {
@@ -317,6 +316,7 @@ namespace ERP.Message.Controls.MyWorkPlan
                         DoAccesser("SaveWorkPlan", ht);
                         RefreshWorkPlan();
                     }
+                    frm.Dispose();
                 }
             }
             catch (Exception err)
