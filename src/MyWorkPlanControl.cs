@@ -203,12 +203,12 @@ namespace ERP.Message.Controls.MyWorkPlan
                 {
                     return;
                 }
-                BrowerGrid btn = (BrowerGrid)sender;
+                BrowerGrid grid = (BrowerGrid)sender;
                 if (browerGridMain.DataGrid.Rows.Count > 1 || browerGridMain.DataGrid.Cols.Count > 1)
                 {
                     // Row 0 is the header row, so a position above the first data row shows
                     // nothing.
-                    if (btn.DataGrid.Row < 1)
+                    if (grid.DataGrid.Row < 1)
                         return;
                     txtContent.Text = browerGridMain.GetCellValue("计划内容").ToString();
                     this.browerGridMain.DataGrid.Focus();
