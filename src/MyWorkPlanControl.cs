@@ -468,12 +468,12 @@ namespace ERP.Message.Controls.MyWorkPlan
         /// </summary>
         object DoAccesser(string methodName, string param)
         {
-            object Param = accesser.DoPostBack("MyWorkTable_WorkPlan", PublicString.UserGuid, methodName, param);
+            object retObj = accesser.DoPostBack("MyWorkTable_WorkPlan", PublicString.UserGuid, methodName, param);
             if (accesser.HasError)
             {
                 throw accesser.Error;
             }
-            return Param;
+            return retObj;
         }
         /// <summary>
         /// Hashtable overload used for calls that take named parameters; the keys are upper-cased
@@ -481,12 +481,12 @@ namespace ERP.Message.Controls.MyWorkPlan
         /// </summary>
         object DoAccesser(string methodName, Hashtable param)
         {
-            object Param = accesser.DoPostBack("MyWorkTable_WorkPlan", PublicString.UserGuid, methodName, param);
+            object retObj = accesser.DoPostBack("MyWorkTable_WorkPlan", PublicString.UserGuid, methodName, param);
             if (accesser.HasError)
             {
                 throw accesser.Error;
             }
-            return Param;
+            return retObj;
         }
     }
 }
